@@ -45,6 +45,7 @@ namespace Autodesk.Revit.DB
 
 	public class Parameter : APIObject
 	{
+		public new bool IsReadOnly;
 		public bool HasValue;
 		public string ValueString;
 		public StorageType StorageType;

@@ -42,7 +42,7 @@ namespace DatasmithRevitExporter
 				foreach (Parameter Param in Parameters)
 				{
 					// Only parameters that have a value and are not read-only are exported.
-					if (Param.HasValue && !((APIObject)Param).IsReadOnly)
+					if (Param.HasValue && !Param.IsReadOnly)
 					{
 						string ParamValue = Param.AsValueString();
 						// When no formatted value exists, fall back to the raw stored value for
