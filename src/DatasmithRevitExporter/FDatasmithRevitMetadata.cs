@@ -22,15 +22,15 @@ namespace DatasmithRevitExporter
 			}
 
 			// Add metadata
-			FDatasmithFacadeMetadata io_datasmithMetadata = new FDatasmithFacadeMetadata(io_datasmithActor.GetName(), in_sourceInstance.Name);
-			io_datasmithActor.SetMetadata(io_datasmithMetadata);
-			AddElementMetadata(in_sourceElement, io_datasmithMetadata);
+			FDatasmithFacadeMetadata datasmithMetadata = new FDatasmithFacadeMetadata(io_datasmithActor.GetName(), in_sourceInstance.Name);
+			io_datasmithActor.SetMetadata(datasmithMetadata);
+			AddElementMetadata(in_sourceElement, datasmithMetadata);
 			// Elements without a type return an invalid id, so the lookup yields null and only
 			// instance parameters are copied.
 			Element sourceElementType = in_sourceElement.Document.GetElement(in_sourceElement.GetTypeId());
 			if(sourceElementType != null)
 			{
-				AddElementMetadata(sourceElementType, io_datasmithMetadata);
+				AddElementMetadata(sourceElementType, datasmithMetadata);
 			}
 		}
 
